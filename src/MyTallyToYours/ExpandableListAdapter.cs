@@ -18,6 +18,8 @@ namespace MyTallyToYours
 
 		private Dictionary<string, List<string>> listDataChild; // Key as Header, Value as Sub Topics
 
+		private int previousGroup = -1;
+
 		public ExpandableListAdapter(Activity context, List<string> listDataHeader, Dictionary<string, List<string>> listDataChild)
 		{
 			this.context = context;
@@ -78,6 +80,17 @@ namespace MyTallyToYours
 		public override long GetGroupId(int groupPosition)
 		{
 			return groupPosition; ///Header ID
+		}
+
+		public override bool HasStableIds
+		{
+			get { return false; }
+		}
+
+		public override void OnGroupExpanded(int groupPosition)
+		{
+			previousGroup = groupPosition;
+			base.OnGroupExpanded(groupPosition);
 		}
 
 		public override View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent)

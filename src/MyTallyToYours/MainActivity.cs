@@ -14,7 +14,7 @@ using System.Resources;
 
 namespace MyTallyToYours
 {
-    [Activity(Label = "@string/ApplicationName", Icon = "@drawable/logo")]
+    [Activity(Label = "@string/ApplicationName", MainLauncher = true, Icon = "@drawable/logo")]
     public class MainActivity : Activity
     {
         static readonly string Tag = "MyTallyToYours";

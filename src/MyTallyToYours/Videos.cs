@@ -1,0 +1,8 @@
+namespace MyTallyToYours
+{
+	public class Videos
+	{
+		public string Name { get; set; }
+		public string ImageUrl { get; set; }
+	}
+}
