@@ -86,7 +86,7 @@ namespace Android.App
 		public void Group(int position)
 		{
 			var list = Shown<ExpandableListView>();
-			if (position < list.Adapter.GroupCount)
+			if (list != null && position < list.Adapter.GroupCount)
 			{
 				list.TapGroup(position);
 			}
@@ -95,7 +95,7 @@ namespace Android.App
 		public void Child(int group, int child)
 		{
 			var list = Shown<ExpandableListView>();
-			if (list.Expanded.Contains(group) && child < list.Adapter.GetChildrenCount(group))
+			if (list != null && list.Expanded.Contains(group) && child < list.Adapter.GetChildrenCount(group))
 			{
 				list.TapChild(group, child);
 			}
@@ -104,7 +104,7 @@ namespace Android.App
 		public void Item(int position)
 		{
 			var list = Shown<ListView>();
-			if (position < list.Adapter.Count)
+			if (list != null && position < list.Adapter.Count)
 			{
 				list.Tap(position);
 			}
@@ -131,7 +131,7 @@ namespace Android.App
 
 		T Shown<T>() where T : View
 		{
-			return Top.Content.All().OfType<T>().First();
+			return Top.Content.All().OfType<T>().FirstOrDefault();
 		}
 
 		public string Screen()
