@@ -17,6 +17,7 @@ namespace Android.App
 	{
 		static string folder;
 		static Type resource;
+		static XElement strings;
 		readonly List<Activity> stack = new List<Activity>();
 		Intent outside;
 
@@ -24,6 +25,7 @@ namespace Android.App
 		{
 			folder = Path.GetDirectoryName(app.Location);
 			resource = app.GetType(app.GetCustomAttribute<ResourceDesignerAttribute>().FullName);
+			strings = XElement.Load(File("Resources", "values", "Strings.xml"));
 			StartActivity(new Intent(null, app.GetTypes().Single(type => type.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
 		}
 
@@ -53,7 +55,7 @@ namespace Android.App
 			{
 				return value;
 			}
-			return XElement.Load(File("Resources", "values", "Strings.xml")).Elements("string").First(name => (string)name.Attribute("name") == value.Substring(8)).Value;
+			return strings.Elements("string").First(name => (string)name.Attribute("name") == value.Substring(8)).Value;
 		}
 
 		internal void StartActivity(Intent intent)
