@@ -52,12 +52,12 @@ namespace MyTallyToYours
 
 			if (convertView == null)
 			{
-				LayoutInflater infalInflater = (LayoutInflater)context.
+				LayoutInflater inflater = (LayoutInflater)context.
 					GetSystemService(Context.LayoutInflaterService);
-				convertView = infalInflater.Inflate(Resource.Layout.list_item, parent, false);
+				convertView = inflater.Inflate(Resource.Layout.list_item, parent, false);
 			}
 
-			TextView txtListChild = (TextView)convertView.FindViewById<TextView>(Resource.Id.lblListItem);
+			TextView txtListChild = convertView.FindViewById<TextView>(Resource.Id.lblListItem);
 			txtListChild.Text = childText;
 
 			return convertView;
@@ -79,7 +79,7 @@ namespace MyTallyToYours
 
 		public override long GetGroupId(int groupPosition)
 		{
-			return groupPosition; ///Header ID
+			return groupPosition; //Header ID
 		}
 
 		public override bool HasStableIds
@@ -101,21 +101,21 @@ namespace MyTallyToYours
 
 			if (convertView == null)
 			{
-				LayoutInflater infalInflater = (LayoutInflater)context.
+				LayoutInflater inflater = (LayoutInflater)context.
 					GetSystemService(Context.LayoutInflaterService);
-				convertView = infalInflater.Inflate(Resource.Layout.list_group, parent, false);
+				convertView = inflater.Inflate(Resource.Layout.list_group, parent, false);
 			}
 
 			if ((previousGroup != -1) && (isExpanded))
 			{
-				(convertView.FindViewById<ImageView>(Resource.Id.imgOpenClose)).SetImageResource(Resource.Drawable.EW_Close);
+				convertView.FindViewById<ImageView>(Resource.Id.imgOpenClose).SetImageResource(Resource.Drawable.EW_Close);
 			}
 			else
 			{
-				(convertView.FindViewById<ImageView>(Resource.Id.imgOpenClose)).SetImageResource(Resource.Drawable.EW_Open);
+				convertView.FindViewById<ImageView>(Resource.Id.imgOpenClose).SetImageResource(Resource.Drawable.EW_Open);
 			}
 
-			TextView lblListHeader = (TextView)convertView.FindViewById<TextView>(Resource.Id.lblListHeader);
+			TextView lblListHeader = convertView.FindViewById<TextView>(Resource.Id.lblListHeader);
 			lblListHeader.Text = headerTitle;
 
 			return convertView;
