@@ -53,20 +53,20 @@ namespace MyTallyToYours
 
 		public class VideoLoader: Java.Lang.Object, MediaPlayer.IOnPreparedListener
 		{
-			VideoView v; 
-			ProgressDialog pBar;
-			public VideoLoader(VideoView vparam, ProgressDialog pparam){
+			VideoView videoView; 
+			ProgressDialog progressDialog;
+			public VideoLoader(VideoView videoView, ProgressDialog progressDialog){
 
-				this.v = vparam;
-				this.pBar = pparam;
+				this.videoView = videoView;
+				this.progressDialog = progressDialog;
 
 			}
 
 
 			public void OnPrepared(MediaPlayer mp)
 			{
-				pBar.Dismiss();
-				v.Start();
+				progressDialog.Dismiss();
+				videoView.Start();
 			}
 		}
 	}
