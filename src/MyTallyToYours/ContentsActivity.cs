@@ -60,7 +60,7 @@ namespace MyTallyToYours
 
 				listcontents.Add(new Contents { Heading = heading, Content = contents });
 
-				IEnumerable<XElement> imgels = elt.Elements("img").Select(img => img);
+				IEnumerable<XElement> imgels = elt.Elements("img");
 				foreach (XElement img in imgels)
 				{
 					imageurl = img.Attribute("src").Value;
@@ -69,7 +69,7 @@ namespace MyTallyToYours
 					listcontents.Add(new Contents { Content = "Screenshot " + imgname + " : " + imgdesc, ImageUrl = imageurl }); 
 				}
 			}
-			ListContents = listcontents.ToList();
+			ListContents = listcontents;
 		}
 	}
 }

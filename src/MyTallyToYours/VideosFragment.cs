@@ -42,7 +42,7 @@ namespace MyTallyToYours
 			AssetManager assets = this.Activity.Assets;
 
 			XElement contentList = XElement.Load(assets.Open("videoslist.xml"));
-			IEnumerable<XElement> element = contentList.Elements("Item").Select(el => el);
+			IEnumerable<XElement> element = contentList.Elements("Item");
 
 			List<Videos> listVids = new List<Videos>();
 			foreach (XElement elt in element)
@@ -50,7 +50,7 @@ namespace MyTallyToYours
 				String name = elt.Attribute("title").Value;
 				listVids.Add(new Videos { Name = name, ImageUrl = "images/play1.png" });
 			}
-			ListVideos = listVids.ToList();
+			ListVideos = listVids;
 		}
 	}
 }
