@@ -43,8 +43,8 @@ namespace MyTallyToYours
 			AssetManager assets = this.Assets;
 
 			XElement subtopicList = XElement.Load(assets.Open("tutorial.xml"));
-			String sub = subtopicList.Descendants("Main").FirstOrDefault(el => (int)el.Attribute("id") == GroupPosition + 1).Attribute("title").Value;
-			this.Title = sub;
+			String moduleTitle = subtopicList.Descendants("Main").FirstOrDefault(el => (int)el.Attribute("id") == GroupPosition + 1).Attribute("title").Value;
+			this.Title = moduleTitle;
 
 			XElement contentList = XElement.Load(assets.Open("contents.xml"));
 			IEnumerable<XElement> element = contentList.Elements("Item").Elements("sub").Where(el => (string)el.Parent.Attribute("id") == pos);

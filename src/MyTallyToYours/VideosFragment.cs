@@ -25,7 +25,7 @@ namespace MyTallyToYours
 		{
 			View view = inflater.Inflate(Resource.Layout.videos, container, false);
 
-			LoadContents();
+			LoadVideos();
 			myList = view.FindViewById<ListView>(Resource.Id.lstViewVideos);
 			myList.Adapter = new VideosListAdapter(ListVideos);
 			myList.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) =>
@@ -37,7 +37,7 @@ namespace MyTallyToYours
 			return view;
 		}
 
-		private void LoadContents()
+		private void LoadVideos()
 		{
 			AssetManager assets = this.Activity.Assets;
 
