@@ -57,8 +57,7 @@ namespace MyTallyToYours
 
 		void AddTabToActionBar(int labelResourceId, int iconResourceId)
 		{
-			ActionBar.Tab tab = (ActionBar.Tab)
-				ActionBar.NewTab()
+			ActionBar.Tab tab = ActionBar.NewTab()
 				.SetText(labelResourceId)
 				.SetIcon(iconResourceId);
 			tab.TabSelected += TabOnTabSelected;
