@@ -81,7 +81,7 @@ namespace MyTallyToYours
 				IEnumerable<XElement> subelements = elt.Descendants("Item");
 				foreach (XElement subitem in subelements)
 				{
-					strSubHeadList.Add(((strSubHeadList.Count + 1) + ". ") + subitem.Value);//Course heading Subtitles
+					strSubHeadList.Add((strSubHeadList.Count + 1) + ". " + subitem.Value);//Course heading Subtitles
 				}
 
 				listDataChild.Add(listDataHeader[count++], strSubHeadList);

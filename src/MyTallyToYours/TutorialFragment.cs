@@ -84,7 +84,7 @@ namespace MyTallyToYours
 				IEnumerable<XElement> subelements = elt.Descendants("Item");
 				foreach (XElement subitem in subelements)
 				{
-					string sno = (listDataHeader.Count).ToString() + "." + ((strSubHeadList.Count + 1)).ToString() + " ";
+					string sno = listDataHeader.Count + "." + (strSubHeadList.Count + 1) + " ";
 					strSubHeadList.Add(sno + subitem.Value); //Module heading Subtitles
 				}
 
