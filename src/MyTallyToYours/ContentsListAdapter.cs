@@ -56,13 +56,13 @@ namespace MyTallyToYours
 			if (contents[position].ImageUrl != null)
 			{
 				holder.Photo.SetImageDrawable(ImageManager.Get(parent.Context, contents[position].ImageUrl));
-				view.FindViewById<ImageView>(Resource.Id.txtPhoto).Visibility = ViewStates.Visible;
-				view.FindViewById<TextView>(Resource.Id.txtHeading).Visibility = ViewStates.Gone;
+				holder.Photo.Visibility = ViewStates.Visible;
+				holder.Heading.Visibility = ViewStates.Gone;
 			}
 			else
 			{
-				view.FindViewById<TextView>(Resource.Id.txtHeading).Visibility = ViewStates.Visible;
-				view.FindViewById<ImageView>(Resource.Id.txtPhoto).Visibility = ViewStates.Gone;
+				holder.Heading.Visibility = ViewStates.Visible;
+				holder.Photo.Visibility = ViewStates.Gone;
 			}
 			return view;
 		}
